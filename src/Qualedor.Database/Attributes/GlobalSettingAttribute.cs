@@ -1,0 +1,9 @@
+using System;
+
+namespace Qualedor.Database.Attributes
+{
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = false)]
+    public class GlobalSettingAttribute : Attribute
+    {
+    }
+}

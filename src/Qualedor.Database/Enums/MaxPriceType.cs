@@ -1,0 +1,12 @@
+using System.ComponentModel;
+
+namespace Qualedor.Database.Enums
+{
+    public enum MaxPriceType
+    {
+        [Description("От формула")]
+        FromFormula = 0,
+        [Description("От ценообразуване")]
+        FromPricing = 1,
+    }
+}

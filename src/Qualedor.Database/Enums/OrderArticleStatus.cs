@@ -1,0 +1,9 @@
+namespace Qualedor.Database.Enums
+{
+    public enum OrderArticleStatus
+    {
+        Pending = 0,
+        Fulfilled = 1,
+        Cancelled = 2,
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.ComponentModel;
+using Qualedor.Database.Models.Interfaces;
+using Microsoft.EntityFrameworkCore;
+using JsonIgnoreAttribute = Newtonsoft.Json.JsonIgnoreAttribute;
+
+namespace Qualedor.Database.Models;
+
+public class Drugsdisease : Qualedor.Database.Models.Interfaces.ISynchronizable, Qualedor.Database.Models.Interfaces.IUrgent
+{
+    [DisplayName("МКБ")]
+    public string Discode { get; set; }
+
+    [DisplayName("Лекарство")]
+    public string Drugcode { get; set; }
+
+    public int Periodid { get; set; }
+
+    public Guid Id { get; set; } = Guid.NewGuid();
+
+    public string SyncId { get; set; } = Guid.NewGuid().ToString();
+
+    public DateTime CreatedOn { get; set; } = DateTime.Now;
+
+    public string UpdatedFrom { get; set; }
+
+    public bool IsDeleted { get; set; }
+
+    public DateTime? UpdatedOn { get; set; }
+
+    public static void OnModelCreating(ModelBuilder modelBuilder)
+    {
+        modelBuilder.Entity<Drugsdisease>(entity =>
+        {
+            entity.ToTable("drugsdisease");
+
+            entity.HasKey(e => e.Id);
+
+            entity.Property(e => e.Id).HasDefaultValueSql("newid()");
+
+            entity.HasIndex(e => e.Discode, "discode")
+                .HasFillFactor(90);
+            entity.HasIndex(e => e.Drugcode, "drugcode")
+                .HasFillFactor(90);
+            entity.HasIndex(e => e.Periodid, "periodid")
+                .HasFillFactor(90);
+
+            entity.Property(e => e.Discode)
+                .IsRequired()
+                .IsFixedLength()
+                .HasMaxLength(5)
+                .IsUnicode(false)
+                .HasColumnName("discode");
+            entity.Property(e => e.Drugcode)
+                .IsRequired()
+                .IsFixedLength()
+                .HasMaxLength(5)
+                .IsUnicode(false)
+                .HasColumnName("drugcode");
+            entity.Property(e => e.Periodid).HasColumnName("periodid");
+        });
+    }
+}

@@ -1,0 +1,6 @@
+namespace Qualedor.Database.Models.Interfaces;
+
+public interface ILoggable
+{
+    string GetChanges(ILoggable originalEntity);
+}

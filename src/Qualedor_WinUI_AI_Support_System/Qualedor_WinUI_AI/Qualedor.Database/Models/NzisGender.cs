@@ -1,0 +1,6 @@
+namespace Qualedor.Database.Models;
+
+public class NzisGender
+{
+    public string? Id { get; set; }
+}
