@@ -1,6 +1,6 @@
 using Qualedor.Database.Models.Interfaces;
 using Qualedor.Database.Utilities;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Qualedor.Database.Models.Interfaces;
 using Microsoft.EntityFrameworkCore;
-using Qualedor.Utils.Extensions;
-using Qualedor.Utils.Helpers;
 
 namespace Qualedor.Database.Models
 {

@@ -3,8 +3,6 @@ using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Utils.Extensions;
-using Qualedor.Utils.Helpers;
 
 namespace Qualedor.Database.Models;
 

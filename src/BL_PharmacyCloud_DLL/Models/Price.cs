@@ -4,8 +4,6 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Utils.Extensions;
-using Qualedor.Utils.Helpers;
 
 namespace Qualedor.Database.Models
 {

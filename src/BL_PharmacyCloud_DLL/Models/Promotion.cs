@@ -2,10 +2,8 @@ using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Utils.Extensions;
-using Qualedor.Utils.Helpers;
 
 namespace Qualedor.Database.Models;
 

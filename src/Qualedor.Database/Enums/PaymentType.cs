@@ -23,6 +23,9 @@ namespace Qualedor.Database.Enums
         MixedPayment = 4,
 
         [Description("Отложено плащане")]
-        DelayedPay = 5
+        DelayedPay = 5,
+
+        [Description("Клиент")]
+        Customer = 6
     }
 }

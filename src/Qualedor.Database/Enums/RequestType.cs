@@ -8,6 +8,7 @@ namespace Qualedor.Database.Enums
         InsertFromASS = 3,
         ChangeArticleSubmeasure = 4,
         DeleteArticleWithReplacement = 5,
-        FullSynchronization = 6
+        FullSynchronization = 6,
+        Callback = 7
     }
 }

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;

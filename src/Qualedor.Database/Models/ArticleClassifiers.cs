@@ -1,5 +1,5 @@
 using System.ComponentModel.DataAnnotations;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Qualedor.Database.Models.Interfaces;
 
 namespace Qualedor.Database.Models;

@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 
 namespace Qualedor.Database.Models;
 

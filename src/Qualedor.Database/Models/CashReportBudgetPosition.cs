@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 
 namespace Qualedor.Database.Models;
 

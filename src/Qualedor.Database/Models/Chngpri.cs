@@ -1,5 +1,5 @@
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Microsoft.EntityFrameworkCore;
 using System;
 using System.Reflection.Metadata;

@@ -1,6 +1,5 @@
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Classes;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using System;
 using System.ComponentModel.DataAnnotations;
 

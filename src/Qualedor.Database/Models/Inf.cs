@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using Qualedor.Database.Models.Interfaces;
 using Qualedor.Encryption.Encryptions;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Microsoft.EntityFrameworkCore;
 
 namespace Qualedor.Database.Models;
@@ -142,7 +142,7 @@ public class Inf :ILocal, ISynchronizable
     public PharmacyType Type { get; set; }
 
     [NotMapped]
-    public bool IsCentral => Type == PharmacyType.Central;
+    public bool IsCentral => Type == PharmacyType.CentralModule;
 
     [NotMapped]
     public bool IsPharmacy => Type == PharmacyType.Pharmacy;

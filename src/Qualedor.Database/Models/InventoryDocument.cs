@@ -1,6 +1,6 @@
 using System;
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Microsoft.EntityFrameworkCore;
 
 namespace Qualedor.Database.Models;

@@ -19,7 +19,7 @@ namespace Qualedor.Database.Models
         public Guid Macokey { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public string SyncId { get; set; } = Guid.NewGuid().ToString();
-        public Qualedor.Extensions.Enums.MatchFlag Flag { get; set; }
+        public Qualedor.Database.Enums.MatchFlag Flag { get; set; }
 
         public static void OnModelCreating(ModelBuilder modelBuilder)
         {

@@ -3,8 +3,7 @@ using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text;
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Utils.Extensions;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 
 namespace Qualedor.Database.Models
 {

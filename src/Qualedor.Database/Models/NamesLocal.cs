@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text;
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 
 namespace Qualedor.Database.Models;
 
@@ -36,17 +36,17 @@ public class NamesLocal : ILocal, ISynchronizable, IFullSync, ILoggable
     {
         NamesLocal localName = (NamesLocal) originalEntity;
             
-        var sb = new StringBuilder($"Aðòèêóë ñ êëþ÷: {NamesKey} ");
+        var sb = new StringBuilder($"Артикул с ключ: {NamesKey} ");
         var initialLength = sb.Length;
 
         if (SellBySubmeasure != localName.SellBySubmeasure)
         {
-            sb.Append($"e ñìåíåí äà {(SellBySubmeasure ? null : "íå")} ñå ïðîäàâà íà ïîäìÿðêà. ");
+            sb.Append($"е сменен да {(SellBySubmeasure ? null : "не")} се продава на подмярка. ");
         }
 
         if (SellByBlister != localName.SellByBlister)
         {
-            sb.Append($"e ñìåíåí äà {(SellByBlister ? null : "íå")} ñå ïðîäàâà íà áëëèñòåð. ");
+            sb.Append($"е сменен да {(SellByBlister ? null : "не")} се продава на бллистер. ");
         }
           
 

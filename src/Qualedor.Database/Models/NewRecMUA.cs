@@ -1,4 +1,4 @@
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Microsoft.EntityFrameworkCore;
 using System;
 

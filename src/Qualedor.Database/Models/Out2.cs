@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using Qualedor.Database.Models.Interfaces;
 using Qualedor.Extensions;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 
 using Microsoft.EntityFrameworkCore;
 using System.Text;
@@ -42,7 +42,7 @@ public class Out2 : ILocal, ISynchronizable, IFullSync, ILoggable
     /// <summary>
     /// Тип отстъпка 1-без ДДС,2-с ДДС. Default=1
     /// </summary>
-    public Qualedor.Extensions.Enums.DiscountType Ou2typeots { get; set; }
+    public Qualedor.Database.Enums.DiscountType Ou2typeots { get; set; }
 
     /// <summary>
     /// Количество, продадено от партидата (при преоценка се определя като Nasubmq * SUBMQ)

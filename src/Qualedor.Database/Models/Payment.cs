@@ -1,5 +1,5 @@
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;

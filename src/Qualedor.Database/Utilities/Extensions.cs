@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Reflection;
-using Qualedor.Extensions.Attributes;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Attributes;
+using Qualedor.Database.Enums;
 
 namespace Qualedor.Database.Utilities;
 

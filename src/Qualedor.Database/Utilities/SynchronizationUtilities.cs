@@ -2,7 +2,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Reflection;
 using System.Text;
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Newtonsoft.Json;
 
 namespace Qualedor.Database.Utilities;
@@ -19,14 +19,14 @@ public static class SynchronizationUtilities
 
         switch (requestType)
         {
-            case RequestType.Post:
+            case RequestType.Insert:
                 var propertiesString = string.Join(',', properties.Select(property => "[" + property.Name + "]"));
                 var valuesIn = properties.Select(property => property.GetValue(entity).GetDatabaseValueString());
 
                 stringBuilder.Append($"INSERT INTO {tableName} ({propertiesString}) VALUES ({string.Join(',', valuesIn)})");
                 break;
 
-            case RequestType.Put:
+            case RequestType.Update:
                 var updates = properties.Select(property => property.Name + " = " + property.GetValue(entity).GetDatabaseValueString());
 
                 stringBuilder.Append($"UPDATE {tableName} SET {string.Join(',', updates)} WHERE SyncId = {entity.SyncId.GetDatabaseValueString()}");

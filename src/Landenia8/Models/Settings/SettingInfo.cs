@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using Qualedor.Database.Utilities;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Qualedor.Utils;
 
 namespace Qualedor.Database.Models

@@ -1,5 +1,5 @@
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using System;
 
 namespace Qualedor.Database.Models;

@@ -1,5 +1,5 @@
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 using Qualedor.Utils;
 using Microsoft.EntityFrameworkCore;
 using System;
@@ -109,7 +109,7 @@ namespace Qualedor.Database.Models
             });
         }
 
-        public DeliveryDocumentType In1type { get; set; }
+        public DeliveryType In1type { get; set; }
 		public string? In1fac { get; set; }
 		public DateTime In1datfac { get; set; } = DateTime.Now;
 		#region рабознавач
@@ -144,7 +144,7 @@ namespace Qualedor.Database.Models
 		public Guid? In1obekt { get; set; }
 		public string? DealType { get; set; }
 		public DateTime? UpdatedOn { get; set; }
-		public DeliveryDocumentType DeliveryType { get; set; }
+		public DeliveryType DeliveryType { get; set; }
 		public Guid? TransferDocumentsKey { get; set; }
 
         public string GetChanges(ILoggable originalEntity)
@@ -173,7 +173,7 @@ namespace Qualedor.Database.Models
 			{
 				changes.Append($"сатуса на изтриването от {original.IsDeleted} на {this.IsDeleted}");
 			}
-			if (!string.IsNullOrWhiteSpace(this.In1fac))
+			if (changes.Length > initialLength && !string.IsNullOrWhiteSpace(this.In1fac))
 			{
 				changes.Append($"фактура: {this.In1fac} ");
 			}

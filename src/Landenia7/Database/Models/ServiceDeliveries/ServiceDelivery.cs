@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using Qualedor.Database.Models.Interfaces;
-using Qualedor.Extensions.Enums;
+using Qualedor.Database.Enums;
 
 namespace Qualedor.Database.Models
 {
@@ -26,7 +26,7 @@ namespace Qualedor.Database.Models
 		/// <summary>
 		/// Вид документ
 		/// </summary>
-		public DeliveryDocumentType DeliveryType { get; set; }
+		public DeliveryType DeliveryType { get; set; }
 
 		/// <summary>
 		/// Номер на фактурата

@@ -1,0 +1,10 @@
+using System.ComponentModel;
+
+namespace Qualedor.Database.Enums
+{
+    public enum CashReportStatus
+    {
+        [Description("Празен")]
+        Empty = 0
+    }
+}

@@ -1,0 +1,6 @@
+namespace Qualedor.Database.Enums
+{
+    public enum GeneralType
+    {
+    }
+}

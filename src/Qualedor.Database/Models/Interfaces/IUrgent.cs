@@ -1,0 +1,5 @@
+namespace Qualedor.Database.Models.Interfaces;
+
+public interface IUrgent
+{
+}

@@ -1,0 +1,50 @@
+using Qualedor.Database.Enums;
+using Qualedor.Database.Models;
+using Qualedor.Database.Utilities;
+
+namespace Qualedor.Database.Tests;
+
+public class ModelTests
+{
+    [Fact]
+    public void DocumentTypesGiveTheirNumbering()
+    {
+        Assert.Equal(NumberType.SaleNhif, SaleType.RefundNhif.GetNumberType());
+        Assert.Equal(NumberType.DeliveryReceiptSegment1, DeliveryType.DeliverySegment1.GetNumberType());
+        Assert.Throws<NotImplementedException>(() => SaleType.PaymentPlans.GetNumberType());
+    }
+
+    [Fact]
+    public void ChangeLogNamesWhatChanged()
+    {
+        var original = new In1 { In1fac = "0000000123", In1status = InvoiceStatus.NotFinished };
+        var changed = new In1 { In1key = original.In1key, In1fac = original.In1fac, In1status = InvoiceStatus.Finished };
+        var unchanged = new In1 { In1key = original.In1key, In1fac = original.In1fac, In1status = original.In1status };
+
+        var changes = changed.GetChanges(original);
+
+        Assert.Contains("статуса на доставката", changes);
+        Assert.Contains(original.In1key.ToString(), changes);
+        Assert.Equal("", unchanged.GetChanges(original));
+    }
+
+    [Fact]
+    public void DatabasePasswordIsStoredEncrypted()
+    {
+        var inf = new Inf { DecryptedDatabasePassword = "Pa$$w0rd" };
+
+        Assert.NotEqual("Pa$$w0rd", inf.DatabasePassword);
+        Assert.Equal("Pa$$w0rd", inf.DecryptedDatabasePassword);
+        Assert.Null(new Inf { DatabasePassword = "Pa$$w0rd" }.DecryptedDatabasePassword);
+        Assert.Null(new Inf { DatabasePassword = Convert.ToBase64String(new byte[40]) }.DecryptedDatabasePassword);
+    }
+
+    [Fact]
+    public void InventorySumsSplitTheVAT()
+    {
+        var inventory = new Inventory { PurchasePriceVAT = 12m, VATRate = 20m, CountedQuantity = 3 };
+
+        Assert.Equal(30m, inventory.PurchasePriceSum);
+        Assert.Equal(6m, inventory.VATSum);
+    }
+}
