@@ -99,7 +99,7 @@ public class NhifEProtocol : ILocal, ISynchronizable
             entity.Property(e => e.IdentifierType)
                 .IsRequired()
                 .HasMaxLength(10)
-                .HasColumnName("practiceNumber");
+                .HasColumnName("identifierType");
             entity.Property(e => e.Identifier)
                 .HasColumnName("identifier");
             entity.Property(e => e.GivenName)
