@@ -1,0 +1,95 @@
+using Microsoft.Data.Sqlite;
+using Microsoft.EntityFrameworkCore;
+using Newtonsoft.Json;
+using Qualedor.Database.Enums;
+using Qualedor.Database.Models;
+using Qualedor.Database.Stubs;
+using Qualedor.Database.Utilities;
+using Qualedor.Utils;
+
+namespace Qualedor.Database.Tests;
+
+public class DatabaseTests
+{
+    private static QualedorDbContext CreateDatabase(SqliteConnection connection)
+    {
+        var context = new QualedorDbContext(SqlServerStandIn.CreateOptions(connection));
+        context.Database.EnsureCreated();
+
+        return context;
+    }
+
+    private static Account NewAccount() => new()
+    {
+        Acuser = "admin", Acfunc = 3, Acdate = new DateTime(2026, 12, 1, 9, 30, 0), Actext = "Отваряне на смяна",
+        Acstatus = true, Accomputer = "КАСА-1", PharmacyId = "pharmacy-1"
+    };
+
+    [Fact]
+    public void EveryModelIsInTheContext()
+    {
+        using var connection = SqlServerStandIn.OpenConnection();
+        using var context = new QualedorDbContext(SqlServerStandIn.CreateOptions(connection));
+
+        var models = typeof(QualedorDbContext).Assembly.GetTypes()
+            .Where(type => type.Namespace == "Qualedor.Database.Models" && type.IsClass && !type.IsNested && type != typeof(SettingInfo));
+
+        Assert.All(models, model => Assert.NotNull(context.Model.FindEntityType(model)));
+    }
+
+    [Fact]
+    public void ModelsAreSavedAndReadBack()
+    {
+        using var connection = SqlServerStandIn.OpenConnection();
+        using (var context = CreateDatabase(connection))
+        {
+            var key = SettingKey.DecimalPlaces;
+            var info = SettingInfo.Create(key, key.GetTitle(), key.GetDescription(), key.GetDetailedDescription(),
+                key.GetSettingCategories()?.FirstOrDefault(), key.GetValueType());
+
+            context.AddRange(NewAccount(), new Setting(info), new Match { Makey = Guid.Empty, CreatedOn = default, Maname = "АНАЛГИН" });
+            context.SaveChanges();
+        }
+
+        using (var context = new QualedorDbContext(SqlServerStandIn.CreateOptions(connection)))
+        {
+            Assert.Equal("Отваряне на смяна", context.Set<Account>().Single().Actext);
+            Assert.Equal("2", context.Set<Setting>().Single(setting => setting.Key == SettingKey.DecimalPlaces).Value);
+
+            var match = context.Set<Match>().Single();
+            Assert.NotEqual(Guid.Empty, match.Makey);
+            Assert.Equal(DateTime.Today, match.CreatedOn.Date);
+        }
+    }
+
+    [Fact]
+    public void SyncRequestsCarryAnEntityToAnotherDatabase()
+    {
+        using var pharmacyConnection = SqlServerStandIn.OpenConnection();
+        using var centralConnection = SqlServerStandIn.OpenConnection();
+        using var pharmacy = CreateDatabase(pharmacyConnection);
+        using var central = CreateDatabase(centralConnection);
+
+        var account = NewAccount();
+        pharmacy.Add(account);
+        pharmacy.SaveChanges();
+
+        var insert = new SyncRequest(account, RequestType.Insert, "account", "pharmacy-1");
+        central.Database.ExecuteSqlRaw(insert.Query);
+
+        Assert.Equal(EntityType.Local, insert.EntityType);
+        var copy = central.Set<Account>().AsNoTracking().Single();
+        Assert.Equal((account.Id, account.Acdate, account.Acstatus, account.Actext), (copy.Id, copy.Acdate, copy.Acstatus, copy.Actext));
+
+        account.Actext = "Затваряне на смяна";
+        account.Acstatus = false;
+        pharmacy.SaveChanges();
+        central.Database.ExecuteSqlRaw(new SyncRequest(account, RequestType.Update, "account", "pharmacy-1").Query);
+
+        copy = central.Set<Account>().AsNoTracking().Single();
+        Assert.Equal(("Затваряне на смяна", false), (copy.Actext, copy.Acstatus));
+
+        var callback = new SyncRequest(account, RequestType.Callback, "account", "pharmacy-1");
+        Assert.Equal(account.SyncId, JsonConvert.DeserializeObject<Account>(callback.Query).SyncId);
+    }
+}
