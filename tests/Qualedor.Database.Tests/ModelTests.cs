@@ -26,6 +26,7 @@ public class ModelTests
         Assert.Contains("статуса на доставката", changes);
         Assert.Contains(original.In1key.ToString(), changes);
         Assert.Equal("", unchanged.GetChanges(original));
+        Assert.Contains("е сменен да  се продава на бллистер", new NamesLocal { SellByBlister = true }.GetChanges(new NamesLocal()));
     }
 
     [Fact]
