@@ -40,7 +40,7 @@ namespace Qualedor.Database.Models
 
                 entity.Property(e => e.L2key).HasColumnName("l2key");
 
-                entity.Property(e => e.L2artiId).HasColumnName("l2arti_id");
+                entity.Property(e => e.L2artiId).HasColumnName("l2artiid");
 
                 entity.Property(e => e.L2l1key).HasColumnName("l2l1key");
 

@@ -3,6 +3,7 @@ using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using Qualedor.Database.Enums;
 using Qualedor.Database.Models;
+using Qualedor.Database.Models.Interfaces;
 using Qualedor.Database.Stubs;
 using Qualedor.Database.Utilities;
 using Qualedor.Utils;
@@ -91,5 +92,32 @@ public class DatabaseTests
 
         var callback = new SyncRequest(account, RequestType.Callback, "account", "pharmacy-1");
         Assert.Equal(account.SyncId, JsonConvert.DeserializeObject<Account>(callback.Query).SyncId);
+    }
+
+    [Fact]
+    public void EverySynchronizableModelIsInsertedByItsSyncQuery()
+    {
+        using var connection = SqlServerStandIn.OpenConnection();
+        using var central = CreateDatabase(connection);
+
+        var synchronizable = central.Model.GetEntityTypes().Where(type => typeof(ISynchronizable).IsAssignableFrom(type.ClrType));
+
+        Assert.All(synchronizable, type =>
+        {
+            var entity = (ISynchronizable)Activator.CreateInstance(type.ClrType);
+            foreach (var property in type.GetProperties().Where(property => !property.IsNullable && property.PropertyInfo.GetValue(entity) == null))
+            {
+                var clrType = Nullable.GetUnderlyingType(property.ClrType) ?? property.ClrType;
+                property.PropertyInfo.SetValue(entity, clrType == typeof(string) ? "1" : Activator.CreateInstance(clrType));
+            }
+
+            var table = type.GetTableName();
+            int CountRows() => central.Database.SqlQueryRaw<int>($"SELECT COUNT(*) AS Value FROM {table}").AsEnumerable().Single();
+            var before = CountRows();
+
+            central.Database.ExecuteSqlRaw(new SyncRequest(entity, RequestType.Insert, table, "pharmacy-1").Query);
+
+            Assert.Equal(before + 1, CountRows());
+        });
     }
 }

@@ -27,6 +27,8 @@ public class ModelTests
         Assert.Contains(original.In1key.ToString(), changes);
         Assert.Equal("", unchanged.GetChanges(original));
         Assert.Contains("е сменен да  се продава на бллистер", new NamesLocal { SellByBlister = true }.GetChanges(new NamesLocal()));
+        Assert.StartsWith("Смяна на видимостта в поръчките от видим на невидим ContragKey:",
+            new ContragLocal { IsDisabledInOrders = true }.GetChanges(new ContragLocal { IsDisabledInOrders = false }));
     }
 
     [Fact]

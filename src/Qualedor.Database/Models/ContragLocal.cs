@@ -28,7 +28,7 @@ public class ContragLocal: ILocal, ISynchronizable, IFullSync, ILoggable
 
         if (this.IsDisabledInOrders != originalContragLocal.IsDisabledInOrders)
         {
-            changMessage.Append($"видимостта в поръчките от {(originalContragLocal.IsDisabledInOrders != false ? "видим" : "невидим")} на {(this.IsDisabledInOrders != false ? "видим" : "невидим")}");
+            changMessage.Append($"видимостта в поръчките от {(originalContragLocal.IsDisabledInOrders == true ? "невидим" : "видим")} на {(this.IsDisabledInOrders == true ? "невидим" : "видим")} ");
         }
 
         if (changMessage.Length > defaultLenght)
