@@ -112,7 +112,8 @@ public class DatabaseTests
             }
 
             var table = type.GetTableName();
-            int CountRows() => central.Database.SqlQueryRaw<int>($"SELECT COUNT(*) AS Value FROM {table}").AsEnumerable().Single();
+            var countQuery = "SELECT COUNT(*) AS Value FROM " + table;
+            int CountRows() => central.Database.SqlQueryRaw<int>(countQuery).AsEnumerable().Single();
             var before = CountRows();
 
             central.Database.ExecuteSqlRaw(new SyncRequest(entity, RequestType.Insert, table, "pharmacy-1").Query);
