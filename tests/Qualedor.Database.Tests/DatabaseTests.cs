@@ -121,4 +121,16 @@ public class DatabaseTests
             Assert.Equal(before + 1, CountRows());
         });
     }
+
+    [Fact]
+    public void SqlServerSchemaClustersEachTableOnce()
+    {
+        using var context = new QualedorDbContext(new DbContextOptionsBuilder().UseSqlServer("Server=none").Options);
+        var script = context.Database.GenerateCreateScript();
+
+        var clusteredIndexes = System.Text.RegularExpressions.Regex.Matches(script, @"CREATE CLUSTERED INDEX \[\w+\] ON \[(\w+)\]");
+
+        Assert.NotEmpty(clusteredIndexes);
+        Assert.All(clusteredIndexes, index => Assert.Contains($"CONSTRAINT [PK_{index.Groups[1].Value}] PRIMARY KEY NONCLUSTERED", script));
+    }
 }

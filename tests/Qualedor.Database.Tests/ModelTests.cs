@@ -34,12 +34,16 @@ public class ModelTests
     [Fact]
     public void DatabasePasswordIsStoredEncrypted()
     {
+        Environment.SetEnvironmentVariable("QUALEDOR_ENCRYPTION_KEY", "ключ на аптеката");
         var inf = new Inf { DecryptedDatabasePassword = "Pa$$w0rd" };
 
         Assert.NotEqual("Pa$$w0rd", inf.DatabasePassword);
         Assert.Equal("Pa$$w0rd", inf.DecryptedDatabasePassword);
         Assert.Null(new Inf { DatabasePassword = "Pa$$w0rd" }.DecryptedDatabasePassword);
         Assert.Null(new Inf { DatabasePassword = Convert.ToBase64String(new byte[40]) }.DecryptedDatabasePassword);
+
+        Environment.SetEnvironmentVariable("QUALEDOR_ENCRYPTION_KEY", "ключ на друга инсталация");
+        Assert.Null(inf.DecryptedDatabasePassword);
     }
 
     [Fact]

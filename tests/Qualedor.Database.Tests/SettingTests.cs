@@ -20,6 +20,10 @@ public class SettingTests
         Assert.Equal("2", setting.Value);
         Assert.Equal(2, info.DeserializeValue(setting.Value));
         Assert.Null(info.DeserializeValue("две"));
+
+        var untyped = SettingInfo.Create(key, key.GetTitle(), key.GetDescription(), key.GetDetailedDescription(), null);
+        Assert.Equal("2", untyped.DefaultValue);
+        Assert.Equal("2", untyped.DeserializeValue(setting.Value));
     }
 
     [Fact]

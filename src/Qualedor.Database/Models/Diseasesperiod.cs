@@ -31,7 +31,8 @@ public class Diseasesperiod : Qualedor.Database.Models.Interfaces.ISynchronizabl
         {
             entity.ToTable("diseasesperiods");
 
-            entity.HasKey(e => e.Id);
+            entity.HasKey(e => e.Id)
+                .IsClustered(false);
             
             entity.Property(e => e.Id).HasDefaultValueSql("newid()");
 

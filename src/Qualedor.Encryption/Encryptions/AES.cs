@@ -4,14 +4,16 @@ using System.Text;
 namespace Qualedor.Encryption.Encryptions;
 
 /// <summary>
-/// AES-GCM encryption of text: Base64 of nonce, tag and cipher text
+/// AES-GCM encryption of text: Base64 of nonce, tag and cipher text.
+/// The key is the SHA-256 of the installation's secret, set in the environment variable QUALEDOR_ENCRYPTION_KEY
 /// </summary>
 public static class AES
 {
     private const int NonceSize = 12;
     private const int TagSize = 16;
 
-    private static readonly byte[] Key = SHA256.HashData(Encoding.UTF8.GetBytes("Qualedor.Encryption.AES"));
+    private static byte[] Key => SHA256.HashData(Encoding.UTF8.GetBytes(Environment.GetEnvironmentVariable("QUALEDOR_ENCRYPTION_KEY")
+        ?? throw new InvalidOperationException("QUALEDOR_ENCRYPTION_KEY is not set")));
 
     public static string ApplyToString(string text)
     {

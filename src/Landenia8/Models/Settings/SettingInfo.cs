@@ -46,7 +46,7 @@ namespace Qualedor.Database.Models
 			{
 				DefaultValue = defaultValue.GetType() == valueType
 					? Convert.ChangeType(defaultValue, valueType)
-					: TypeDescriptor.GetConverter(valueType).ConvertFromString(defaultValue.ToString());
+					: TypeDescriptor.GetConverter(valueType ?? ValueType).ConvertFromString(defaultValue.ToString());
 			}
 
 			if (valueType != null)
