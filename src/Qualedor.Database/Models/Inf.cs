@@ -166,7 +166,7 @@ public class Inf :ILocal, ISynchronizable
             {
                 try
                 {
-                    return AES.RemoveFromString(DatabasePassword);
+                    return AES.DecryptString(DatabasePassword);
                 }
                 catch { }
             }
@@ -177,7 +177,7 @@ public class Inf :ILocal, ISynchronizable
         {
             try
             {
-                DatabasePassword = AES.ApplyToString(value);
+                DatabasePassword = AES.EncryptString(value);
             }
             catch
             {

@@ -15,7 +15,7 @@ public static class AES
     private static byte[] Key => SHA256.HashData(Encoding.UTF8.GetBytes(Environment.GetEnvironmentVariable("QUALEDOR_ENCRYPTION_KEY")
         ?? throw new InvalidOperationException("QUALEDOR_ENCRYPTION_KEY is not set")));
 
-    public static string ApplyToString(string text)
+    public static string EncryptString(string text)
     {
         var plain = Encoding.UTF8.GetBytes(text);
         var data = new byte[NonceSize + TagSize + plain.Length];
@@ -28,9 +28,9 @@ public static class AES
     }
 
     /// <summary>
-    /// Decrypts what <see cref="ApplyToString"/> made; any other text throws
+    /// Decrypts what <see cref="EncryptString"/> made; any other text throws
     /// </summary>
-    public static string RemoveFromString(string text)
+    public static string DecryptString(string text)
     {
         var data = Convert.FromBase64String(text);
         var plain = new byte[data.Length - NonceSize - TagSize];
