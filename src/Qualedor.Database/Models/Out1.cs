@@ -151,13 +151,13 @@ public class Out1 : ILocal, ISynchronizable, IFullSync, ILoggable
         var prevEntity = (Out1)originalEntity;
         
         var sb = new System.Text.StringBuilder("Смяна на ");
-        var l = sb.Length;
+        var initialLength = sb.Length;
         if (this.Ou1status != prevEntity.Ou1status)
         {
             sb.Append($"статуса на продажба номер {this.Ou1nomdoc?.TrimEnd()} от {prevEntity.Ou1status} на {Ou1status} ");
         }
 
-        if (sb.Length > l)
+        if (sb.Length > initialLength)
         {
             sb.Append($"ou1key: {Ou1key}");
         }

@@ -41,7 +41,7 @@ namespace Qualedor.Database.Models
 			Category = settingCategory;
 
 			// Get default value
-			HasDefaultValue = ((Enum) key).TryGetDefaultValue(out var defaultValue);
+			HasDefaultValue = key.TryGetDefaultValue(out var defaultValue);
 			if (defaultValue != null)
 			{
 				DefaultValue = defaultValue.GetType() == valueType
