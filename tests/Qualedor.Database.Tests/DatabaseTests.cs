@@ -84,11 +84,12 @@ public class DatabaseTests
 
         account.Actext = "Затваряне на смяна";
         account.Acstatus = false;
+        account.Acnomdoc = "True";
         pharmacy.SaveChanges();
         central.Database.ExecuteSqlRaw(new SyncRequest(account, RequestType.Update, "account", "pharmacy-1").Query);
 
         copy = central.Set<Account>().AsNoTracking().Single();
-        Assert.Equal(("Затваряне на смяна", false), (copy.Actext, copy.Acstatus));
+        Assert.Equal(("Затваряне на смяна", false, "True"), (copy.Actext, copy.Acstatus, copy.Acnomdoc));
 
         var callback = new SyncRequest(account, RequestType.Callback, "account", "pharmacy-1");
         Assert.Equal(account.SyncId, JsonConvert.DeserializeObject<Account>(callback.Query).SyncId);

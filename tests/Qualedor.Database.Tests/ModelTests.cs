@@ -25,6 +25,8 @@ public class ModelTests
 
         Assert.Contains("статуса на доставката", changes);
         Assert.Contains(original.In1key.ToString(), changes);
+        Assert.Contains("от НЕПРИКЛЮЧЕНА на ОК фактура: 0000000123 ", changes);
+        Assert.Contains("от False на True фактура:", new In1 { In1fac = "1", IsDeleted = true }.GetChanges(new In1 { In1fac = "1" }));
         Assert.Equal("", unchanged.GetChanges(original));
         Assert.Contains("е сменен да  се продава на бллистер", new NamesLocal { SellByBlister = true }.GetChanges(new NamesLocal()));
         Assert.StartsWith("Смяна на видимостта в поръчките от видим на невидим ContragKey:",

@@ -163,15 +163,15 @@ namespace Qualedor.Database.Models
             }
 			if (this.In1status != original.In1status)
 			{
-                changes.Append($"статуса на доставката от {original.In1status.GetDescription()} на {this.In1status.GetDescription()}");
+                changes.Append($"статуса на доставката от {original.In1status.GetDescription()} на {this.In1status.GetDescription()} ");
 			}
 			if (this.PricingType != original.PricingType)
 			{
-				changes.Append($"вида на ценообразуването от {original.PricingType.GetDescription()} на {this.PricingType.GetDescription()}");
+				changes.Append($"вида на ценообразуването от {original.PricingType.GetDescription()} на {this.PricingType.GetDescription()} ");
 			}
 			if (this.IsDeleted != original.IsDeleted)
 			{
-				changes.Append($"сатуса на изтриването от {original.IsDeleted} на {this.IsDeleted}");
+				changes.Append($"сатуса на изтриването от {original.IsDeleted} на {this.IsDeleted} ");
 			}
 			if (changes.Length > initialLength && !string.IsNullOrWhiteSpace(this.In1fac))
 			{

@@ -60,7 +60,7 @@ public static class Extensions
             return Convert.ChangeType(value, underlyingTypeOfEnum).ToString()!;
         }
 
-        if (bool.TryParse(value.ToString(), out var boolValue))
+        if (value is bool boolValue)
         {
             return (boolValue ? 1 : 0).ToString();
         }
